@@ -126,7 +126,7 @@ namespace IPTool {
             string IP4 = IPAdd4.Text;
             string AdapterName = "";
 
-            // With no adapter selected, AdapterName stays empty and the call below still runs.
+            // With no adapter selected, only the message is shown and no address is set.
             if(adapterBox.SelectedIndex >= 0)
             {
                 AdapterName = adapterBox.SelectedItem.ToString();
@@ -134,12 +134,13 @@ namespace IPTool {
             else
             {
                 ErrorBox.Text = "Please select a valid adapter";
+                return;
             }
 
             // Each part is trimmed because users often type spaces into the small address boxes.
             Program.setLocalAddress(IP1.Trim(), IP2.Trim(), IP3.Trim(), IP4.Trim(), AdapterName.Trim());
 
-            // Replaces any message set above with the result reported by setLocalAddress.
+            // Shows the result reported by setLocalAddress.
             ErrorBox.Text        = Program.errorOutput;
             // The interface list is read again so that PCaddress shows the address as it is after
             // the change, not the one cached earlier.
