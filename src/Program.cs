@@ -76,8 +76,8 @@ namespace IPTool
 
         public static void openBrowser(string address)
         {
-            // The address gets a scheme prefix so the shell opens it in the default browser.
-            Process.Start("HTTP://" + address);
+            // explorer.exe opens the address, with a scheme prefix, in the default browser.
+            Process.Start("explorer.exe", "HTTP://" + address);
         }
 
         public static void arper(string filter, string ipFilter)

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -35,7 +38,27 @@ namespace IPTool.Tests
             Find<ComboBox>(form, "adapterBox").SelectedItem = adapter;
         }
 
-        static string Run(string file, string arguments)
+        static List<string> Rows(Form form, string table)
+        {
+            return Find<DataGridView>(form, table).Rows.Cast<DataGridViewRow>()
+                .Select(row => row.Cells[0].Value + " " + row.Cells[1].Value).ToList();
+        }
+
+        /// <summary>Clicks the button and returns what the browser stand-in was asked to open.</summary>
+        static string[] Launch(Form form, string button)
+        {
+            string log = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("IPTOOL_BROWSER_LOG", log);
+            Find<Button>(form, button).PerformClick();
+            for (int wait = 0; wait < 20 && new FileInfo(log).Length == 0; wait++)
+                Thread.Sleep(100);
+            Thread.Sleep(200);
+            string[] opened = File.ReadAllLines(log);
+            File.Delete(log);
+            return opened;
+        }
+
+        internal static string Run(string file, string arguments)
         {
             var info = new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
             using (var process = Process.Start(info))
@@ -99,6 +122,59 @@ namespace IPTool.Tests
             {
                 Find<Button>(form, "IPAddButton").PerformClick();
                 Assert.Equal("Please select a valid adapter", Find<Label>(form, "ErrorBox").Text);
+            }
+        }
+    
+
+        [Fact]
+        public void FindIPModuleListsTheModuleAndLaunchBrowserOpensIt()
+        {
+            using (var form = Start())
+            {
+                Pick(form, TestAdapter);
+                Find<Button>(form, "IPModuleButton").PerformClick();
+                Assert.Equal(new[] { "10.213.47.20 4c-78-97-00-00-20" }, Rows(form, "ModuleTable"));
+                Assert.Equal(new[] { "HTTP://10.213.47.20" }, Launch(form, "BrowserLaunch"));
+            }
+        }
+
+        [Fact]
+        public void FindIPCameraListsTheCamerasAndLaunchBrowserOpensThePickedOne()
+        {
+            using (var form = Start())
+            {
+                Pick(form, TestAdapter);
+                Find<Button>(form, "IPCamButton").PerformClick();
+                Assert.Equal(new[] { "10.213.47.30 00-2a-2b-00-00-30", "10.213.47.31 00-2a-2a-00-00-31",
+                                     "10.213.47.32 e0-61-b2-00-00-32" }, Rows(form, "CAMTable"));
+                var table = Find<DataGridView>(form, "CAMTable");
+                table.CurrentCell = table.Rows[1].Cells[0];
+                Assert.Equal(new[] { "HTTP://10.213.47.31" }, Launch(form, "LaunchBrowser1"));
+            }
+        }
+
+        [Fact]
+        public void SearchesWithNoAdapterAskForANetwork()
+        {
+            using (var form = Start())
+            {
+                Find<Button>(form, "IPModuleButton").PerformClick();
+                Find<Button>(form, "IPCamButton").PerformClick();
+                Assert.Equal("Please select a valid network", Find<Label>(form, "ModuleError").Text);
+                Assert.Equal("Please select a valid network", Find<Label>(form, "CamError").Text);
+            }
+        }
+
+        [Fact]
+        public void LaunchBrowserWithAnEmptyTableOpensNothing()
+        {
+            using (var form = Start())
+            {
+                Pick(form, TestAdapter);
+                Assert.Empty(Launch(form, "BrowserLaunch"));
+                Assert.Equal("No Module!", Find<Label>(form, "ModuleError").Text);
+                Assert.Empty(Launch(form, "LaunchBrowser1"));
+                Assert.Equal("No camera!", Find<Label>(form, "CamError").Text);
             }
         }
     }
