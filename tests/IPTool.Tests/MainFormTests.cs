@@ -124,7 +124,6 @@ namespace IPTool.Tests
                 Assert.Equal("Please select a valid adapter", Find<Label>(form, "ErrorBox").Text);
             }
         }
-    
 
         [Fact]
         public void FindIPModuleListsTheModuleAndLaunchBrowserOpensIt()
