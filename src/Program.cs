@@ -249,6 +249,7 @@ namespace IPTool
             {
                 if (split_output[output_split_int].Contains("Loopback Pseudo-Interface", stringComparison))
                 {
+                    output_split_int++;
                     continue;
                 }
                 // Get Interface Name
@@ -284,6 +285,7 @@ namespace IPTool
                 }
                 if(split_output[output_split_int].Contains("Loopback Pseudo-Interface", stringComparison))
                 {
+                    output_split_int++;
                     continue;
                 }
                 if (split_output[output_split_int].Contains(".", stringComparison))

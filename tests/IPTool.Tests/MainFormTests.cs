@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -72,9 +73,12 @@ namespace IPTool.Tests
         [Fact]
         public void StartListsTheAdapters()
         {
+            // as at a fresh start; netsh.exe lists the loopback first, as this machine orders it
+            typeof(Program).GetField("LocalIPAddress", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, "000.000.000.000");
             using (var form = Start())
             {
-                Assert.NotNull(Program.computersAddress);
+                Assert.NotEqual("000.000.000.000", Program.computersAddress);
                 var items = Find<ComboBox>(form, "adapterBox").Items.Cast<string>().ToList();
                 Assert.Equal(Program.returnedName, items);
                 Assert.Contains(TestAdapter, items);
