@@ -109,6 +109,7 @@ namespace IPTool
             {
                 if (split_output[output_split_int].Contains(" ", stringComparison))
                 {
+                    output_split_int++;
                     continue;
                 }
                 if (split_output[output_split_int].Contains(".", stringComparison))
@@ -211,6 +212,7 @@ namespace IPTool
             {
                 if (split_output[output_split_int].Contains(" ", stringComparison))
                 {
+                    output_split_int++;
                     continue;
                 }
                 if (split_output[output_split_int].Contains(".", stringComparison))
