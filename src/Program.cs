@@ -367,7 +367,7 @@ namespace IPTool
             arp.StartInfo.RedirectStandardOutput = true;
             arp.StartInfo.FileName = "curl.exe";
             arp.StartInfo.CreateNoWindow = true;
-            arp.StartInfo.Arguments = @"-u admin: admin http://" + CleanArgument(theIP, false) + "/form/SetMdScopeCfg?MDEnable=1,Sensitivity=75";
+            arp.StartInfo.Arguments = @"-u admin:admin http://" + CleanArgument(theIP, false) + "/form/SetMdScopeCfg?MDEnable=1,Sensitivity=75";
             arp.Start();
             string output1 = arp.StandardOutput.ReadToEnd();
             // A response containing HTML is treated as a failed request, not as the device's
