@@ -389,6 +389,8 @@ namespace IPTool
             returnedName.TrimExcess();
             int adapterint = 0;
             NetworkInterface[] adapters = NetworkInterface.GetAllNetworkInterfaces();
+            // adapterName grows to hold one slot for each adapter, however many there are.
+            Array.Resize(ref adapterName, Math.Max(adapterName.Length, adapters.Length));
             foreach (NetworkInterface adapter in adapters)
             {
                 // Only wireless and Ethernet adapters are listed, which leaves out loopback and
@@ -411,8 +413,7 @@ namespace IPTool
                             }
                         }
                     }
-                    // This counts adapters, not addresses. adapterName has eight slots, so a ninth
-                    // qualifying adapter with a usable address would throw.
+                    // This counts adapters, not addresses.
                     adapterint++;
                 }
             }
