@@ -78,7 +78,7 @@ namespace IPTool {
             int IPindex = 0;
             // Runs before the adapter list is filled below, so adapterBox has no items yet at this
             // point.
-            if(Program.computersAddress != null || Program.computersAddress == "000.000.000.000") {
+            if(Program.computersAddress != null && Program.computersAddress != "000.000.000.000") {
 
                 // With no items, SelectedIndex is -1 here, so PCaddress keeps its designer text
                 // until the user picks an adapter.
@@ -353,6 +353,7 @@ namespace IPTool {
             if(adapterIndex >= 0)
             {
                 Program.pinger(Program.returnedIP[adapterIndex]);
+                Program.computersAddress = Program.returnedIP[adapterIndex];
             }
             else
             {
@@ -384,8 +385,7 @@ namespace IPTool {
                 toolStripStatusLabel1.Text = "No Network";
                 toolStripProgressBar1.Value = 0;
             }
-            // This search does not set computersAddress, so the check uses the value left by the
-            // last module search or by Program.
+            // As in the module search, computersAddress holds the selected adapter's address here.
             if(Program.computersAddress == "000.000.000.000")
             {
                 CamError.Text = "No network found";
