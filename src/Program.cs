@@ -29,7 +29,7 @@ namespace IPTool
         public static string errorOutput;
         private static double Percentage;
         private static string lastPercent;
-        private static double new_val;
+        private static double progressFraction;
         private static string[] IPRange;
         /// <summary>
         /// The main entry point for the application.
@@ -120,7 +120,6 @@ namespace IPTool
             }
             IPRange = LocalIPAddress.Split(ipFilterStringSplit, StringSplitOptions.None);
             
-            int split_output_length = split_output.Length;
             int split_output_int2 = 0;
             foreach (var str in split_output)
             {
@@ -133,13 +132,13 @@ namespace IPTool
                     // After splitting on whitespace runs, a hardware address directly follows its
                     // IP address, so the token before a match is taken as the IP. A match on the
                     // very first token would index -1 and throw.
-                    int MACaddresser = split_output_int2 - 1;
-                    if (split_output[MACaddresser].Contains(ipFilter2, stringComparison))
+                    int ipIndex = split_output_int2 - 1;
+                    if (split_output[ipIndex].Contains(ipFilter2, stringComparison))
                     {
 
-                        IPAddressLocal = split_output[MACaddresser];
+                        IPAddressLocal = split_output[ipIndex];
                         MACAddressLocal = split_output[split_output_int2];
-                        IPlist.Add(split_output[MACaddresser]);
+                        IPlist.Add(split_output[ipIndex]);
                         MAClist.Add(split_output[split_output_int2]);
                     }
                         
@@ -235,17 +234,17 @@ namespace IPTool
             string[] split = { "Configuration for interface ", "    ", ":                           ", ":                        ", "\r\n", "\n" };
             string[] LocalIPAddressStringSplit = { "." };
 
-            Process arp = new Process();
-            arp.StartInfo.UseShellExecute = false;
-            arp.StartInfo.RedirectStandardOutput = true;
-            arp.StartInfo.FileName = "netsh.exe";
-            arp.StartInfo.CreateNoWindow = true;
-            arp.StartInfo.Arguments = "interface ipv4 show config";
-            arp.Start();
-            string output = arp.StandardOutput.ReadToEnd();
+            Process netsh = new Process();
+            netsh.StartInfo.UseShellExecute = false;
+            netsh.StartInfo.RedirectStandardOutput = true;
+            netsh.StartInfo.FileName = "netsh.exe";
+            netsh.StartInfo.CreateNoWindow = true;
+            netsh.StartInfo.Arguments = "interface ipv4 show config";
+            netsh.Start();
+            string output = netsh.StandardOutput.ReadToEnd();
             string[] split_output = output.Split(split, StringSplitOptions.None);
             StringComparison stringComparison = StringComparison.Ordinal;
-            int output_split_int = 0; int netshint = 0; int netshint2 = 0;
+            int output_split_int = 0; int interfaceNameIndex = 0;
 
             foreach (var str in split_output)
             {
@@ -258,13 +257,13 @@ namespace IPTool
                 if ((split_output[output_split_int].Contains("DHCP enabled", stringComparison)))
                 {
                     
-                    netshint2 = output_split_int;
+                    interfaceNameIndex = output_split_int;
                     // Walks back from the "DHCP enabled" token to the nearest token containing a
                     // quote, which is the quoted interface name. If no earlier token has a quote,
                     // the index goes below zero and throws.
-                    while (!split_output[netshint2].Contains("\"",stringComparison))
+                    while (!split_output[interfaceNameIndex].Contains("\"",stringComparison))
                     {
-                        netshint2--;
+                        interfaceNameIndex--;
                     }
 
                 }
@@ -275,8 +274,8 @@ namespace IPTool
                     
                     // Given these split separators, the DHCP value sits three tokens after its
                     // label. Different netsh spacing would shift this offset.
-                    int getDHCPint = output_split_int + 3;
-                    if (split_output[getDHCPint].Contains("Yes", stringComparison))
+                    int dhcpValueIndex = output_split_int + 3;
+                    if (split_output[dhcpValueIndex].Contains("Yes", stringComparison))
                     {
                         DHCPenabled = true;
                     }
@@ -302,9 +301,8 @@ namespace IPTool
             }
             
             IPRange = LocalIPAddress.Split(LocalIPAddressStringSplit, StringSplitOptions.None);
-            split = new string[] { IPRange[0], ".", IPRange[1], ".", IPRange[2],".", IPRange[3] };
-            computersAddress = String.Concat(split);
-            arp.WaitForExit();
+            computersAddress = String.Concat(IPRange[0], ".", IPRange[1], ".", IPRange[2],".", IPRange[3]);
+            netsh.WaitForExit();
         }
         /// <summary>
         /// An extension overload that takes a StringComparison, since string.Contains on .NET 4.0
@@ -334,12 +332,11 @@ namespace IPTool
             // Sweeps hosts .1 through .253 on the first three parts of ipRange.
             for (int i = 1; i < 254; i++) //Start at 1, below is at 254, as 255's are a no-no
             {
-                int i2 = i + 1;
                 // Progress fraction. For example, i = 1 gives 2/254 ≈ 0.0079 (about 1%), and i =
                 // 253 gives 254/254 = 100%.
-                double person = (double)i2 / 254.0;
-                Percentage = person * 100;
-                new_val = person;
+                double fraction = (i + 1) / 254.0;
+                Percentage = fraction * 100;
+                progressFraction = fraction;
 
                 // The "0#" format gives at least two digits, for example "01" or "100".
                 string result = Percentage.ToString("0#");
@@ -347,38 +344,38 @@ namespace IPTool
                 {
                     lastPercent = result;
                 }
-                Process arp = new Process();
-                arp.StartInfo.UseShellExecute = false;
-                arp.StartInfo.RedirectStandardOutput = true;
-                arp.StartInfo.FileName = "ping.exe";
-                arp.StartInfo.CreateNoWindow = true;
+                Process ping = new Process();
+                ping.StartInfo.UseShellExecute = false;
+                ping.StartInfo.RedirectStandardOutput = true;
+                ping.StartInfo.FileName = "ping.exe";
+                ping.StartInfo.CreateNoWindow = true;
                 // Sends one echo request with a 40 ms timeout. Processes are started without
                 // waiting, so the pings overlap, and any replies add entries to the address table
                 // that arper later reads.
-                arp.StartInfo.Arguments = IPRange1[0] + "." + IPRange1[1] + "." + IPRange1[2] + "." + i + " -n 1 -w 40";
-                arp.Start();
+                ping.StartInfo.Arguments = IPRange1[0] + "." + IPRange1[1] + "." + IPRange1[2] + "." + i + " -n 1 -w 40";
+                ping.Start();
             }
         }
 
         private static void cURLer(string theIP)
         {
-            Process arp = new Process();
-            arp.StartInfo.UseShellExecute = false;
-            arp.StartInfo.RedirectStandardOutput = true;
-            arp.StartInfo.FileName = "curl.exe";
-            arp.StartInfo.CreateNoWindow = true;
-            arp.StartInfo.Arguments = @"-u admin:admin http://" + CleanArgument(theIP, false) + "/form/SetMdScopeCfg?MDEnable=1,Sensitivity=75";
-            arp.Start();
-            string output1 = arp.StandardOutput.ReadToEnd();
+            Process curl = new Process();
+            curl.StartInfo.UseShellExecute = false;
+            curl.StartInfo.RedirectStandardOutput = true;
+            curl.StartInfo.FileName = "curl.exe";
+            curl.StartInfo.CreateNoWindow = true;
+            curl.StartInfo.Arguments = @"-u admin:admin http://" + CleanArgument(theIP, false) + "/form/SetMdScopeCfg?MDEnable=1,Sensitivity=75";
+            curl.Start();
+            string output = curl.StandardOutput.ReadToEnd();
             // A response containing HTML is treated as a failed request, not as the device's
             // reply.
-            if (output1.Contains("<html>"))
+            if (output.Contains("<html>"))
             {
                 Console.WriteLine("HTTP Post failed, camera was disconnected to early.");
             }
             else
             {
-                Console.WriteLine(output1);
+                Console.WriteLine(output);
             }
         }
         public static void ShowInterfaceSummary()
