@@ -120,10 +120,6 @@ namespace IPTool {
             int IPindex = 0;
             toolStripProgressBar1.Value = 0;
             toolStripStatusLabel1.Text = "";
-            string IP1 = IPAdd1.Text;
-            string IP2 = IPAdd2.Text;
-            string IP3 = IPAdd3.Text;
-            string IP4 = IPAdd4.Text;
             string AdapterName = "";
 
             // With no adapter selected, only the message is shown and no address is set.
@@ -138,7 +134,7 @@ namespace IPTool {
             }
 
             // Each part is trimmed because users often type spaces into the small address boxes.
-            Program.setLocalAddress(IP1.Trim(), IP2.Trim(), IP3.Trim(), IP4.Trim(), AdapterName.Trim());
+            Program.setLocalAddress(IPAdd1.Text.Trim(), IPAdd2.Text.Trim(), IPAdd3.Text.Trim(), IPAdd4.Text.Trim(), AdapterName.Trim());
 
             // Shows the result reported by setLocalAddress.
             ErrorBox.Text        = Program.errorOutput;
@@ -275,9 +271,8 @@ namespace IPTool {
         /// </summary>
         void BrowserLaunchClick(object sender, EventArgs e)
         {
-            int[] modContents = new int[2];
             // Returns {0,0} when nothing is selected, so a filled table falls back to row 0.
-            modContents = getCellContents(0);
+            int[] modContents = getCellContents(0);
             //Clicking in table until the IPModuleButton is checked. This checks which IP address has been selected from the cell and launches it into the Browser.
             if(ModuleTable.Rows.Count > modContents[0] && ModuleTable.Rows[modContents[0]].Cells[0].Value != null)
             {
@@ -424,8 +419,7 @@ namespace IPTool {
         /// </summary>
         void LaunchBrowser1Click(object sender, EventArgs e)
         {
-            int[] camContents = new int[2];
-            camContents = getCellContents(1);
+            int[] camContents = getCellContents(1);
             //Clicking in table until the IPCAM button is checked. This checks which IP address has been selected from the cell and launches it into the Browser.
             if(CAMTable.Rows.Count > camContents[0] && CAMTable.Rows[camContents[0]].Cells[0].Value != null)
             {
